@@ -16,4 +16,25 @@ internal sealed class ResourceStrings {
     [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
     internal ResourceStrings() {
     }
+    
+    /// <summary>
+    ///   Returns the cached ResourceManager instance used by this class.
+    /// </summary>
+    [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+    internal static global::System.Resources.ResourceManager ResourceManager {
+        get {
+            if (object.ReferenceEquals(resourceMan, null)) {
+                global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("ResourceStrings", typeof(ResourceStrings).Assembly);
+                resourceMan = temp;
+            }
+            return resourceMan;
+        }
+    }
+    
+    /// <summary>
+    ///   Looks up a localized string similar to 2.
+    /// </summary>
+    internal static string InstanceCounter() {
+        return ResourceManager.GetString("InstanceCounter", resourceCulture);
+    }
 }

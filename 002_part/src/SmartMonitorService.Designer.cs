@@ -16,4 +16,11 @@ partial class SmartMonitorService
     readonly Guid SERVICE_IDENTIFIER = new Guid(Global.ServiceIdentifier);
     private string serviceName;
     private bool isDisconnectedFromClient;
+
+    private void InitializeComponent()
+    {
+        components = new System.ComponentModel.Container();
+        this.CanHandlePowerEvent = true;
+        this.CanShutdown = true;
+    }
 }

@@ -33,6 +33,7 @@ internal sealed partial class SmartMonitorService : ServiceBase
             nam = @"DEBUG_PROFILED_INSTANCE: " + LegacyOs.Concatenate(SettingsCatalog.InstanceIdentifier, ResourceStrings.InstanceCounter(), false, true, out SERVICE_IDENTIFIER);
         }
         serviceName = nam;
+        ServiceName = serviceName;
         svcTime = _time;
 
         SiAuto.Main.LeaveMethod("HomeServerSMART2013ServiceMain.HomeServerSMART2013ServiceMain");
@@ -63,6 +64,15 @@ internal sealed partial class SmartMonitorService : ServiceBase
         SiAuto.Main.LogMessage(@"HomeServerSMART2013Service OnStart (v" + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString() + @") ordered sub-thread creation");
 
         SiAuto.Main.LeaveMethod("HomeServerSMART2013ServiceMain.OnStart");
+    }
+
+    private void StartBackgroundTasks()
+    {
+        SiAuto.Main.EnterMethod("HomeServerSMART2013ServiceMain.StartBackgroundTasks");
+        isServiceRunning = true;
+        SiAuto.Main.LogBool("isServiceRunning", isServiceRunning);
+        _helper = new HssServiceHelper();
+        SiAuto.Main.LeaveMethod("HomeServerSMART2013ServiceMain.StartBackgroundTasks");
     }
 
     protected override void OnStop()

@@ -110,4 +110,9 @@ public sealed partial class MainForm : Form
     }
 
     #endregion        
+
+    private void tsbtnFileExit_Click(object sender, EventArgs e)
+    {
+        Close();
+    }
 }

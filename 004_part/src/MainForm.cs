@@ -180,6 +180,24 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 		SiAuto.Main.LeaveMethod(RuntimeGuard.bb(-331503543));
 	}
 
+	private void cq()
+	{
+	}
+
+	private void cr()
+	{
+	}
+
+	private void cr(int A_1, string A_2, string A_3, ToolTipIcon A_4)
+	{
+		this.trayIcon.ShowBalloonTip(A_1, A_2, A_3, A_4);
+	}
+
+	private void cr(string A_1, string A_2, MessageBoxButtons A_3, MessageBoxIcon A_4)
+	{
+		QMessageBox.Show(A_1, A_2, A_3, A_4);
+	}
+
 	public static string DefaultText = RuntimeGuard.bb(-331501848);
 
 	private static int firstInterval = 17;

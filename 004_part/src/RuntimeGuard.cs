@@ -64,6 +64,20 @@ internal static partial class RuntimeGuard
 
 	private static short formatVersion;
 
+	internal static string bb(int A_1)
+	{
+		return RuntimeGuard.stringCache.GetValue(A_1);
+	}
+
+	[Flags]
+	private enum j
+	{
+		ReflectionCaller = 1,
+		NoCaller = 2,
+		ForeignCaller = 4,
+		OwnCaller = 8
+	}
+
 	private sealed class BinaryStreamReader
 	{
 		public BinaryStreamReader(Stream A_1)
