@@ -144,4 +144,48 @@ public class QMessageBoxTests
         string nl = Environment.NewLine;
         Assert.Equal(line + "Caption" + nl + line + "Title" + nl + "Text" + nl + line + "Yes     No     " + nl + line, copied);
     }
+
+    [Fact]
+    public void OverloadsWithStartPositionOrImageAndDefaultButtonPassThemOn()
+    {
+        Bitmap custom = new Bitmap(32, 32);
+        FormStartPosition during = FormStartPosition.Manual, after = FormStartPosition.Manual, duringOther = FormStartPosition.Manual;
+        string focused = null, focusedWithTitle = null;
+        Image shown = null, shownWithTitle = null;
+        DialogResult answer = DialogResult.None;
+        UiThread.Run(delegate()
+        {
+            UiThread.WhileShown(() => QMessageBox.Show("Text", "Caption", MessageBoxButtons.OK, MessageBoxIcon.Hand, FormStartPosition.CenterScreen), form =>
+            {
+                during = form.StartPosition;
+                form.Close();
+            });
+            answer = UiThread.WhileShown(() => QMessageBox.Show("Text", "Caption", MessageBoxButtons.YesNo, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button2, FormStartPosition.WindowsDefaultLocation), form =>
+            {
+                duringOther = form.StartPosition;
+                UiThread.Press(form, Keys.Enter);
+            });
+            UiThread.WhileShown(() => QMessageBox.Show("Text", "Caption", MessageBoxButtons.OKCancel, custom, MessageBoxDefaultButton.Button2), form =>
+            {
+                after = form.StartPosition;
+                focused = form.ActiveControl.Text;
+                shown = form.Controls.OfType<WizardPageStatePictureBox>().Single().Image;
+                form.Close();
+            });
+            UiThread.WhileShown(() => QMessageBox.Show("Title", "Text", "Caption", MessageBoxButtons.YesNoCancel, custom, MessageBoxDefaultButton.Button3), form =>
+            {
+                focusedWithTitle = form.ActiveControl.Text;
+                shownWithTitle = form.Controls.OfType<WizardPageStatePictureBox>().Single().Image;
+                form.Close();
+            });
+        });
+        Assert.Equal(FormStartPosition.CenterScreen, during);
+        Assert.Equal(FormStartPosition.WindowsDefaultLocation, duringOther);
+        Assert.Equal(DialogResult.No, answer);
+        Assert.Equal(FormStartPosition.CenterParent, after);
+        Assert.Equal("Cancel", focused);
+        Assert.Same(custom, shown);
+        Assert.Equal("Cancel", focusedWithTitle);
+        Assert.Same(custom, shownWithTitle);
+    }
 }

@@ -30,6 +30,7 @@ public class ServiceTests
         info.UseShellExecute = false;
         info.RedirectStandardOutput = true;
         using (Process host = Process.Start(info))
+        using (new Timer(delegate { host.Kill(); }, null, 60000, Timeout.Infinite))
         {
             string output = string.Empty;
             string line;
@@ -38,7 +39,7 @@ public class ServiceTests
                 output += line + "\n";
                 if (line.Contains("Leave HomeServerSMART2013ServiceMain.StartBackgroundTasks"))
                 {
-                    Process.Start("kill", "-TERM " + host.Id).WaitForExit();
+                    Process.Start("sh", "-c \"kill -TERM " + host.Id + "\"").WaitForExit();
                 }
             }
             Assert.True(host.WaitForExit(30000));
