@@ -89,7 +89,7 @@ internal static class UiThread
     }
 
     /// <summary>
-    /// Hands a key to the form as the keyboard would: its dialog keys, then its key events.
+    /// Hands a key to the control's dialog key handling, where Enter and Esc are answered.
     /// </summary>
     public static void Press(Control control, Keys key)
     {
