@@ -37,7 +37,7 @@ internal static class WindowNative
                     while(metroShellAppFound)
                     {
                         Process deskTopExtMetroPanel = ApplicationHelpers.GetMetroExtPanelProcess();
-                        if ((deskTopExtMetroPanel != null) && (deskTopExtMetroPanel != process))
+                        if ((deskTopExtMetroPanel != null) && (deskTopExtMetroPanel.Id != process?.Id))
                         {
                             if (deskTopExtMetroPanel.MainWindowHandle != IntPtr.Zero)
                             {
