@@ -60,7 +60,7 @@ namespace GalreFen.DorvaVo
         {
             if (_g == null) { throw new ArgumentNullException(); }
 
-            SizeF _szf = _g.MeasureString(_sTxt, _pFont, _iMaxWidth);
+            SizeF _szf = _g.MeasureString(_sTxt, _pFont, new SizeF(_iMaxWidth, _iMaxHeight));
 
              _szf.Width += 5;
             _szf.Height += 5;

@@ -58,9 +58,10 @@ namespace GalreFen.DorvaVo
                         Color.FromArgb(Resource.Hex("FANCYLISTVIEW_BottomGradientColor")), 
                         90.0f, 
                         false))
+                    using (Pen BckgrndLnClr = new Pen(Bckgrnd))
                     {
                         g.FillRectangle(lgb, Bounds);
-                        g.DrawLine(new Pen(Bckgrnd), Bounds.X, Bounds.Y + Bounds.Height - 2, Bounds.X + Bounds.Width - 1, Bounds.Y + Bounds.Height - 2);
+                        g.DrawLine(BckgrndLnClr, Bounds.X, Bounds.Y + Bounds.Height - 2, Bounds.X + Bounds.Width - 1, Bounds.Y + Bounds.Height - 2);
                         g.DrawLine(BndrClr, Bounds.X, Bounds.Y + Bounds.Height - 1, Bounds.X + Bounds.Width - 1, Bounds.Y + Bounds.Height - 1);
                     }
                 }
@@ -98,6 +99,7 @@ namespace GalreFen.DorvaVo
                 }
 
                 g.DrawString(pLabel, ItemTextFont, TxtClr, TxtBounds, stringFormat);
+                stringFormat.Dispose();
 
                 if (fSelected )
                 {   

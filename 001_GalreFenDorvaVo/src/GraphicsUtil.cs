@@ -80,6 +80,7 @@ namespace GalreFen.DorvaVo
 
             Pen borderColor1 = new Pen(borderColor);
             g.DrawRectangle(borderColor1, r);
+            borderColor1.Dispose();
 
             Rectangle fillRect = new Rectangle(r.X + 2, r.Y + 2, fillWidthInPixels - 3, r.Height - 3);
             if (fillRect.Width <= 0 || fillRect.Height <= 0)
@@ -88,11 +89,13 @@ namespace GalreFen.DorvaVo
             }
             if (color1 == color2)
             {
-                g.FillRectangle(new SolidBrush(color1), fillRect);
+                using (Brush fillBrush = new SolidBrush(color1))
+                    g.FillRectangle(fillBrush, fillRect);
             }
             else
             {
-                g.FillRectangle(new LinearGradientBrush(fillRect, color2, color1, LinearGradientMode.Vertical), fillRect);
+                using (Brush fillBrush = new LinearGradientBrush(fillRect, color2, color1, LinearGradientMode.Vertical))
+                    g.FillRectangle(fillBrush, fillRect);
             }
         }
 
@@ -109,7 +112,8 @@ namespace GalreFen.DorvaVo
         {
             // draw the outer rounded rectangle
             int pct = (fillPercentage > 100 ? 100 : fillPercentage);
-            DrawRoundRect(g, new Pen(borderColor), null, rect.Left, rect.Top, rect.Width - 1, rect.Height - 1, rect.Height / 3 - 1);
+            Pen borderPen = new Pen(borderColor);
+            DrawRoundRect(g, borderPen, null, rect.Left, rect.Top, rect.Width - 1, rect.Height - 1, rect.Height / 3 - 1);
             if (pct > 0)
             {
                 int fillWidthInPixels = rect.Width * pct / 100 - 1;
@@ -117,16 +121,19 @@ namespace GalreFen.DorvaVo
                 {
                     Rectangle r = new Rectangle(rect.X, rect.Y, fillWidthInPixels, rect.Height - 1);
                     int radius = r.Height / 3 - 1;
+                    LinearGradientBrush fillBrush = new LinearGradientBrush(r, color2, color1, LinearGradientMode.Vertical);
                     if (fillWidthInPixels < radius)
                     {
-                        DrawLeftCap(g, new Pen(borderColor), new LinearGradientBrush(r, color2, color1, LinearGradientMode.Vertical), r.Left + 1, r.Top + 1, r.Width - 2, r.Height - 2, radius);
+                        DrawLeftCap(g, borderPen, fillBrush, r.Left + 1, r.Top + 1, r.Width - 2, r.Height - 2, radius);
                     }
                     else
                     {
-                        DrawRoundRect(g, new Pen(borderColor), new LinearGradientBrush(r, color2, color1, LinearGradientMode.Vertical), r.Left + 1, r.Top + 1, r.Width - 2, r.Height - 2, radius);
+                        DrawRoundRect(g, borderPen, fillBrush, r.Left + 1, r.Top + 1, r.Width - 2, r.Height - 2, radius);
                     }
+                    fillBrush.Dispose();
                 }
             }
+            borderPen.Dispose();
         }
 
         /// <summary>

@@ -276,8 +276,12 @@ namespace GalreFen.DorvaVo {
 			this.innerWidth = this.ClientRectangle.Width - 6;
 			// The gradient is inset 3 pixels on every side. The border below is inset 1 pixel, so
 			// it frames the gradient.
-			GraphicsUtil.DrawRoundRect(e.Graphics, new Pen(Color.White), new System.Drawing.Drawing2D.LinearGradientBrush(this.ClientRectangle, this.gradientColor, Color.White, System.Drawing.Drawing2D.LinearGradientMode.Horizontal), ClientRectangle.Left + 3, ClientRectangle.Top + 3, innerWidth, ClientRectangle.Height - 6 + 1, 7.0F);
-			GraphicsUtil.DrawRoundRect(e.Graphics, new Pen(CommonSettings.FixedSingleBorderColor), null, ClientRectangle.Left + 1, ClientRectangle.Top + 1, ClientRectangle.Width - 3, ClientRectangle.Height - 2, 7.0F);
+			using (Pen whitePen = new Pen(Color.White))
+			using (System.Drawing.Drawing2D.LinearGradientBrush gradientBrush = new System.Drawing.Drawing2D.LinearGradientBrush(this.ClientRectangle, this.gradientColor, Color.White, System.Drawing.Drawing2D.LinearGradientMode.Horizontal))
+			using (Pen borderPen = new Pen(CommonSettings.FixedSingleBorderColor)) {
+				GraphicsUtil.DrawRoundRect(e.Graphics, whitePen, gradientBrush, ClientRectangle.Left + 3, ClientRectangle.Top + 3, innerWidth, ClientRectangle.Height - 6 + 1, 7.0F);
+				GraphicsUtil.DrawRoundRect(e.Graphics, borderPen, null, ClientRectangle.Left + 1, ClientRectangle.Top + 1, ClientRectangle.Width - 3, ClientRectangle.Height - 2, 7.0F);
+			}
 			
 			if (this.icon != null) {
 				e.Graphics.DrawIcon(this.icon, MARGIN, MARGIN);

@@ -35,7 +35,7 @@ namespace GalreFen.DorvaVo
         private Bitmap qButtonHovered;
         private Bitmap qButtonPressed;
         private Bitmap qButtonResting;
-        private SubImageList subImages;     // extended set of buttons made of 9 images
+        private SubImageList subImages = new SubImageList();     // extended set of buttons made of 9 images
         public int VerticalDisplacement;
 
         static StringAlignment vAlignment = StringAlignment.Center; // vertical alignment for text string
@@ -148,7 +148,9 @@ namespace GalreFen.DorvaVo
 
             
             // Draw the Text
-            g.DrawString(this.Text, this.Font, new SolidBrush(color), drawRect, format);
+            using (SolidBrush brush = new SolidBrush(color))
+                g.DrawString(this.Text, this.Font, brush, drawRect, format);
+            format.Dispose();
             } // end DrawText()
 
         // Overriden methods
@@ -163,6 +165,7 @@ namespace GalreFen.DorvaVo
             {
             isHovered = true;
             Refresh();
+            base.OnMouseEnter(e);
             } // end OnMouseEnter()
 
         private void OnMouseLeave(Object obj, EventArgs ea)
@@ -255,7 +258,8 @@ namespace GalreFen.DorvaVo
                     graphs.DrawImage(leftImage, 0, 0, leftImage.Width, leftImage.Height);
                     // draw the FillImage
 
-	                graphs.FillRectangle( new TextureBrush(fillImage, System.Drawing.Drawing2D.WrapMode.Tile),
+	                using (TextureBrush fillBrush = new TextureBrush(fillImage, System.Drawing.Drawing2D.WrapMode.Tile))
+	                    graphs.FillRectangle( fillBrush,
                         new System.Drawing.Rectangle(leftImage.Width, 0,this.Width - leftImage.Width - rightImage.Width,leftImage.Height));
                     // draw the RightImage
                     graphs.DrawImage(rightImage, this.Width - rightImage.Width, 0, rightImage.Width, rightImage.Height);

@@ -338,6 +338,11 @@ namespace GalreFen.DorvaVo {
 			// the new client width.
 			messageLabel.Text = text;
 	
+			// The form is shared, so the accept and cancel buttons of an earlier box are cleared
+			// before this box's button set picks its own.
+			messageForm.AcceptButton = null;
+			messageForm.CancelButton = null;
+
 			switch(buttons) {
 				case System.Windows.Forms.MessageBoxButtons.OK:
 					button1.Text = CommonSettings.QMessageBoxOk;

@@ -22,7 +22,7 @@ namespace GalreFen.DorvaVo
         }
 
         // Resources cache.
-        private static ResourceDictionary resourceDictionary;
+        private static ResourceDictionary resourceDictionary = new ResourceDictionary();
                 
         private static CultureInfo resourceCulture = Thread.CurrentThread.CurrentUICulture;
 

@@ -70,4 +70,13 @@ public class QButtonTests
             Assert.Equal(Color.Gray.ToArgb(), Paint(button).GetPixel(10, 2).ToArgb());
         });
     }
+
+    [Fact]
+    public void PaintsWithoutAnImageSet()
+    {
+        UiThread.Run(delegate()
+        {
+            Paint(new QButton("OK", null));
+        });
+    }
 }
