@@ -10,12 +10,12 @@ namespace LanriTo.WindowsServerSolutions.HomeServerSMART2013.UI
         /// </summary>
         internal enum ShellVersion
         {
-            Windohs7,
-            Windohs8
+            Windows7,
+            Windows8
         }
 
         /// <summary>
-        /// The shell of this machine: Windohs7 on Windows 6.1, the later shell elsewhere
+        /// The shell of this machine: Windows7 on Windows 6.1, the later shell elsewhere
         /// </summary>
         internal static ShellVersion CurrentShellVersion
         {
@@ -24,9 +24,9 @@ namespace LanriTo.WindowsServerSolutions.HomeServerSMART2013.UI
                 System.OperatingSystem os = Environment.OSVersion;
                 if (os.Platform == PlatformID.Win32NT && os.Version.Major == 6 && os.Version.Minor == 1)
                 {
-                    return ShellVersion.Windohs7;
+                    return ShellVersion.Windows7;
                 }
-                return ShellVersion.Windohs8;
+                return ShellVersion.Windows8;
             }
         }
 

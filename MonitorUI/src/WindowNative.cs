@@ -22,10 +22,10 @@ internal static class WindowNative
     {
         try
         {
-            // Windohs7 work runs on a new thread, so the caller returns before the wait ends, and
-            // the outer catch never sees exceptions thrown inside it. A null process reaches the
-            // other branch and is only logged.
-            if (Program.CurrentShellVersion == Program.ShellVersion.Windohs7)
+            // The Windows 7 work runs on a new thread, so the caller returns before the wait ends,
+            // and the outer catch never sees exceptions thrown inside it. A null process reaches
+            // the other branch and is only logged.
+            if (Program.CurrentShellVersion == Program.ShellVersion.Windows7)
             {
                 (new System.Threading.Thread(delegate()
                 {
