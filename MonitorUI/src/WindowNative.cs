@@ -47,9 +47,9 @@ internal static class WindowNative
                                     // Integer division drops any odd remainder. For example, a
                                     // 1920-wide screen and a 300x601 panel give (1620, -600):
                                     // right-aligned and above the top of the primary screen.
-                                    Point temp = new Point(Screen.PrimaryScreen.Bounds.Width - UIHandlers.MetroPanelWidth,
-                                                           (UIHandlers.MetroPanelHeight/2)*- 2);
-                                    SetDeskTopLocation(deskTopExtMetroPanel, temp);
+                                    Point location = new Point(Screen.PrimaryScreen.Bounds.Width - UIHandlers.MetroPanelWidth,
+                                                               (UIHandlers.MetroPanelHeight/2)*- 2);
+                                    SetDeskTopLocation(deskTopExtMetroPanel, location);
                                 }
                                 catch(Exception ex)
                                 {
