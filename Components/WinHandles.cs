@@ -5,7 +5,7 @@ namespace LanriTo.WindowsServerSolutions.HomeServerSMART2013.Components
 {
     public static class WinHandles
     {
-        public static readonly IntPtr HWND_TOP = new IntPtr(0);
+        public static readonly IntPtr HWND_TOP = IntPtr.Zero;
         public static readonly IntPtr HWND_TOPMOST = new IntPtr(-1);
         public static readonly IntPtr HWND_NOTOPMOST = new IntPtr(-2);
 
