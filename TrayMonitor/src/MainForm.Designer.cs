@@ -4,7 +4,7 @@ using GalreFen.DorvaVo;
 
 public sealed partial class MainForm
 {
-	private void cz()
+	private void InitializeComponent()
 	{
 		this.components = new Container();
 		this.trayIcon = new NotifyIcon(this.components);

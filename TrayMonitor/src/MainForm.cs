@@ -15,13 +15,13 @@ using OperatingSystem = LanriTo.WindowsServerSolutions.HomeServerSMART2013.Compo
 
 public sealed partial class MainForm : System.Windows.Forms.Form
 {
-	protected override void Dispose(bool A_1)
+	protected override void Dispose(bool disposing)
 	{
-		if (A_1 && this.components != null)
+		if (disposing && this.components != null)
 		{
 			this.components.Dispose();
 		}
-		base.Dispose(A_1);
+		base.Dispose(disposing);
 	}
 
 	private System.Timers.Timer refreshTimer;
@@ -78,7 +78,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 
 	private DateTime startTime;
 
-	private uint edition;
+	private uint instanceNumber;
 
 	private string productTitle;
 
@@ -96,10 +96,10 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 
 	private ToolStripMenuItem exitMenuItem;
 
-	public MainForm(uint A_1, DateTime A_2)
+	public MainForm(uint instanceNumber, DateTime startTime)
 	{
 		SiAuto.Main.EnterMethod(RuntimeGuard.bb(-331503543));
-		this.cz();
+		this.InitializeComponent();
 		SiAuto.Main.LogMessage(RuntimeGuard.bb(-331503564));
 		this.isServerSolutions = OperatingSystem.IsWindowsServerSolutionsProduct(this);
 		SiAuto.Main.LogBool(RuntimeGuard.bb(-331503589), this.isServerSolutions);
@@ -122,12 +122,12 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 		this.cq();
 		SiAuto.Main.LogMessage(RuntimeGuard.bb(-331503283));
 		string text = string.Empty;
-		this.edition = A_1;
-		if (A_1 == 0U)
+		this.instanceNumber = instanceNumber;
+		if (instanceNumber == 0U)
 		{
 			text = LegacyOs.Concatenate(StringConstants.AppTitle, Resources2.ak(), true, false, out this.productGuid);
 		}
-		else if (A_1 == 1U)
+		else if (instanceNumber == 1U)
 		{
 			text = LegacyOs.Concatenate(StringConstants.AppTitle, Resources2.ak(), false, false, out this.productGuid);
 		}
@@ -136,7 +136,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 			text = RuntimeGuard.bb(-331503314) + LegacyOs.Concatenate(StringConstants.AppTitle, Resources2.ak(), false, false, out this.productGuid);
 		}
 		this.productTitle = text;
-		this.startTime = A_2;
+		this.startTime = startTime;
 		this.retryCount = 0;
 		this.alertShown = false;
 		this.lastTitle = string.Empty;
@@ -147,8 +147,8 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 		this.errorReported = false;
 		this.failureCount = 0;
 		SiAuto.Main.LogMessage(RuntimeGuard.bb(-331503327));
-		this.balloonTipCallback = new MainForm.BalloonTipDelegate(this.cr);
-		this.messageCallback = new MainForm.ShowMessageDelegate(this.cr);
+		this.balloonTipCallback = new MainForm.BalloonTipDelegate(this.ShowBalloonTip);
+		this.messageCallback = new MainForm.ShowMessageDelegate(this.ShowMessage);
 		SiAuto.Main.LogMessage(RuntimeGuard.bb(-331503332));
 		this.applicationFolder = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
 		SiAuto.Main.LogString(RuntimeGuard.bb(-331503881), this.applicationFolder);
@@ -188,14 +188,14 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 	{
 	}
 
-	private void cr(int A_1, string A_2, string A_3, ToolTipIcon A_4)
+	private void ShowBalloonTip(int timeout, string tipTitle, string tipText, ToolTipIcon tipIcon)
 	{
-		this.trayIcon.ShowBalloonTip(A_1, A_2, A_3, A_4);
+		this.trayIcon.ShowBalloonTip(timeout, tipTitle, tipText, tipIcon);
 	}
 
-	private void cr(string A_1, string A_2, MessageBoxButtons A_3, MessageBoxIcon A_4)
+	private void ShowMessage(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
 	{
-		QMessageBox.Show(A_1, A_2, A_3, A_4);
+		QMessageBox.Show(text, caption, buttons, icon);
 	}
 
 	public static string DefaultText = RuntimeGuard.bb(-331501848);
