@@ -26,22 +26,22 @@ internal static partial class RuntimeGuard
 		if (callerType == typeof(RuntimeMethodHandle))
 		{
 			check ^= (-42608785 ^ seed) + offset + frameIndex;
-			RuntimeGuard.callerFlags = RuntimeGuard.j.ReflectionCaller | RuntimeGuard.callerFlags;
+			RuntimeGuard.callerFlags = RuntimeGuard.CallerKinds.ReflectionCaller | RuntimeGuard.callerFlags;
 		}
 		else if (callerType == null)
 		{
 			check ^= -~-~~-~-~-~(seed + -42628640 - offset);
-			RuntimeGuard.callerFlags = RuntimeGuard.j.NoCaller | RuntimeGuard.callerFlags;
+			RuntimeGuard.callerFlags = RuntimeGuard.CallerKinds.NoCaller | RuntimeGuard.callerFlags;
 		}
 		else if (callerType.Assembly != typeof(RuntimeGuard).Assembly)
 		{
 			check ^= 777937489 - seed ^ offset;
-			RuntimeGuard.callerFlags = RuntimeGuard.j.ForeignCaller | RuntimeGuard.callerFlags;
+			RuntimeGuard.callerFlags = RuntimeGuard.CallerKinds.ForeignCaller | RuntimeGuard.callerFlags;
 		}
 		else
 		{
 			check ^= ~-(-~~-~-~-~(-42615632 + seed - offset)) - frameIndex;
-			RuntimeGuard.callerFlags = RuntimeGuard.j.OwnCaller | RuntimeGuard.callerFlags;
+			RuntimeGuard.callerFlags = RuntimeGuard.CallerKinds.OwnCaller | RuntimeGuard.callerFlags;
 		}
 		RuntimeGuard.checkValue = check + RuntimeGuard.checkValue;
 	}
@@ -54,7 +54,7 @@ internal static partial class RuntimeGuard
 
 	private static int checkValue;
 
-	private static RuntimeGuard.j callerFlags;
+	private static RuntimeGuard.CallerKinds callerFlags;
 
 	private static RuntimeGuard.BinaryStreamReader reader;
 
@@ -64,13 +64,13 @@ internal static partial class RuntimeGuard
 
 	private static short formatVersion;
 
-	internal static string bb(int A_1)
+	internal static string bb(int keyHash)
 	{
-		return RuntimeGuard.stringCache.GetValue(A_1);
+		return RuntimeGuard.stringCache.GetValue(keyHash);
 	}
 
 	[Flags]
-	private enum j
+	private enum CallerKinds
 	{
 		ReflectionCaller = 1,
 		NoCaller = 2,
@@ -80,9 +80,9 @@ internal static partial class RuntimeGuard
 
 	private sealed class BinaryStreamReader
 	{
-		public BinaryStreamReader(Stream A_1)
+		public BinaryStreamReader(Stream stream)
 		{
-			this.stream = A_1;
+			this.stream = stream;
 			this.buffer = new byte[4];
 		}
 
@@ -108,29 +108,29 @@ internal static partial class RuntimeGuard
 			throw new EndOfStreamException();
 		}
 
-		private void FillBuffer(int A_1)
+		private void FillBuffer(int count)
 		{
-			int num = 0;
-			if (A_1 == 1)
+			int offset = 0;
+			if (count == 1)
 			{
-				int num2 = this.stream.ReadByte();
-				if (num2 == -1)
+				int read = this.stream.ReadByte();
+				if (read == -1)
 				{
 					this.ThrowEndOfStream();
 				}
-				this.buffer[0] = (byte)num2;
+				this.buffer[0] = (byte)read;
 				return;
 			}
 			do
 			{
-				int num2 = this.stream.Read(this.buffer, num, A_1 - num);
-				if (num2 == 0)
+				int read = this.stream.Read(this.buffer, offset, count - offset);
+				if (read == 0)
 				{
 					this.ThrowEndOfStream();
 				}
-				num += num2;
+				offset += read;
 			}
-			while (num < A_1);
+			while (offset < count);
 		}
 
 		public void Release()
@@ -144,32 +144,32 @@ internal static partial class RuntimeGuard
 			this.buffer = null;
 		}
 
-		public byte[] ReadBytes(int A_1)
+		public byte[] ReadBytes(int count)
 		{
-			if (A_1 < 0)
+			if (count < 0)
 			{
 				throw new ArgumentOutOfRangeException();
 			}
-			byte[] array = new byte[A_1];
-			int num = 0;
+			byte[] bytes = new byte[count];
+			int offset = 0;
 			do
 			{
-				int num2 = this.stream.Read(array, num, A_1);
-				if (num2 == 0)
+				int read = this.stream.Read(bytes, offset, count);
+				if (read == 0)
 				{
 					break;
 				}
-				num += num2;
-				A_1 -= num2;
+				offset += read;
+				count -= read;
 			}
-			while (A_1 > 0);
-			if (num != array.Length)
+			while (count > 0);
+			if (offset != bytes.Length)
 			{
-				byte[] array2 = new byte[num];
-				Buffer.BlockCopy(array, 0, array2, 0, num);
-				array = array2;
+				byte[] shortened = new byte[offset];
+				Buffer.BlockCopy(bytes, 0, shortened, 0, offset);
+				bytes = shortened;
 			}
-			return array;
+			return bytes;
 		}
 
 		private Stream stream;
@@ -185,17 +185,17 @@ internal static partial class RuntimeGuard
 			this.buckets = new IntStringMap.Bucket[16];
 		}
 
-		public IntStringMap(int A_1)
+		public IntStringMap(int capacity)
 		{
-			int num = 16;
-			for (A_1 <<= 1; num < A_1 && num > 0; num <<= 1)
+			int size = 16;
+			for (capacity <<= 1; size < capacity && size > 0; size <<= 1)
 			{
 			}
-			if (num < 0)
+			if (size < 0)
 			{
-				num = 16;
+				size = 16;
 			}
-			this.buckets = new IntStringMap.Bucket[num];
+			this.buckets = new IntStringMap.Bucket[size];
 		}
 
 		public int GetCount()
@@ -205,97 +205,97 @@ internal static partial class RuntimeGuard
 
 		private void Grow()
 		{
-			IntStringMap.Bucket[] array = this.buckets;
-			int num = array.Length;
-			int num2 = num * 2;
-			if (num2 <= 0)
+			IntStringMap.Bucket[] oldBuckets = this.buckets;
+			int oldSize = oldBuckets.Length;
+			int newSize = oldSize * 2;
+			if (newSize <= 0)
 			{
 				return;
 			}
-			IntStringMap.Bucket[] array2 = new IntStringMap.Bucket[num2];
-			int num3 = 0;
-			for (int i = 0; i < num; i++)
+			IntStringMap.Bucket[] newBuckets = new IntStringMap.Bucket[newSize];
+			int newCount = 0;
+			for (int i = 0; i < oldSize; i++)
 			{
-				string text = array[i].Value;
-				if (text != null)
+				string value = oldBuckets[i].Value;
+				if (value != null)
 				{
-					int num4 = array[i].Key;
-					int num5 = num4 & num2 - 1;
+					int key = oldBuckets[i].Key;
+					int index = key & newSize - 1;
 					for (;;)
 					{
-						if (array2[num5].Value == null)
+						if (newBuckets[index].Value == null)
 						{
-							array2[num5].Value = text;
-							array2[num5].Key = num4;
-							num3++;
+							newBuckets[index].Value = value;
+							newBuckets[index].Key = key;
+							newCount++;
 							break;
 						}
-						num5++;
-						if (num5 >= num2)
+						index++;
+						if (index >= newSize)
 						{
-							num5 = 0;
+							index = 0;
 						}
 					}
 				}
 			}
-			this.buckets = array2;
-			this.count = num3;
+			this.buckets = newBuckets;
+			this.count = newCount;
 		}
 
 		public string GetValue(int keyHash)
 		{
-			IntStringMap.Bucket[] array = this.buckets;
-			int num = array.Length;
-			int num2 = keyHash & num - 1;
+			IntStringMap.Bucket[] buckets = this.buckets;
+			int size = buckets.Length;
+			int index = keyHash & size - 1;
 			string result = null;
 			for (;;)
 			{
-				if (array[num2].Key == keyHash)
+				if (buckets[index].Key == keyHash)
 				{
-					result = array[num2].Value;
+					result = buckets[index].Value;
 					break;
 				}
-				if (array[num2].Value == null)
+				if (buckets[index].Value == null)
 				{
 					break;
 				}
-				num2++;
-				if (num2 >= num)
+				index++;
+				if (index >= size)
 				{
-					num2 = 0;
+					index = 0;
 				}
 			}
 			return result;
 		}
 
-		public void SetValue(int A_2, string A_3)
+		public void SetValue(int keyHash, string value)
 		{
-			IntStringMap.Bucket[] array = this.buckets;
-			int num = array.Length;
-			int num2 = num >> 1;
-			int num3 = A_2 & num - 1;
+			IntStringMap.Bucket[] buckets = this.buckets;
+			int size = buckets.Length;
+			int growAt = size >> 1;
+			int index = keyHash & size - 1;
 			for (;;)
 			{
-				int key = array[num3].Key;
-				bool flag = array[num3].Value == null;
-				if (key == A_2 || flag)
+				int key = buckets[index].Key;
+				bool isEmpty = buckets[index].Value == null;
+				if (key == keyHash || isEmpty)
 				{
-					array[num3].Value = A_3;
-					if (flag)
+					buckets[index].Value = value;
+					if (isEmpty)
 					{
-						array[num3].Key = A_2;
+						buckets[index].Key = keyHash;
 						this.count++;
-						if (this.count > num2)
+						if (this.count > growAt)
 						{
 							this.Grow();
 						}
 					}
 					break;
 				}
-				num3++;
-				if (num3 >= num)
+				index++;
+				if (index >= size)
 				{
-					num3 = 0;
+					index = 0;
 				}
 			}
 		}
