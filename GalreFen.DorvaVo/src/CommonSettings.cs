@@ -71,7 +71,9 @@ namespace GalreFen.DorvaVo
         {
             if (wizardDialogDescriptionFont == null)
             {
-                wizardDialogDescriptionFont = new Font(Resource.String("WizardDialogDescriptionFont"),                                                    Resource.Float("WizardDialogDescriptionFontSize"),                                                    FontStyle.Regular,
+                wizardDialogDescriptionFont = new Font(Resource.String("WizardDialogDescriptionFont"),
+                                                       Resource.Float("WizardDialogDescriptionFontSize"),
+                                                       FontStyle.Regular,
                                                        GraphicsUnit.Point,
                                                        (byte)0);
             }
@@ -89,7 +91,9 @@ namespace GalreFen.DorvaVo
         {
             if (wizardDialogTitleFont == null)
             {
-                wizardDialogTitleFont = new Font(Resource.String("WizardDialogTitleFont"),                                                Resource.Float("WizardDialogTitleFontSize"),                                                FontStyle.Bold,
+                wizardDialogTitleFont = new Font(Resource.String("WizardDialogTitleFont"),
+                                                       Resource.Float("WizardDialogTitleFontSize"),
+                                                       FontStyle.Bold,
                                                        GraphicsUnit.Point,
                                                        (byte)0);
             }
@@ -490,7 +494,9 @@ namespace GalreFen.DorvaVo
         {
             get
             {
-                return new Font(new FontFamily(Resource.String("CommonWizardLinkFont")),                                Resource.Float("CommonWizardLinkFontSize"),                                Resource.FontStyle("CommonWizardLinkFontStyle"));
+                return new Font(new FontFamily(Resource.String("CommonWizardLinkFont")),
+                                Resource.Float("CommonWizardLinkFontSize"),
+                                Resource.FontStyle("CommonWizardLinkFontStyle"));
             }
         }
 
@@ -534,21 +540,23 @@ namespace GalreFen.DorvaVo
         {
             get
             {
-                return Color.FromArgb((int)Resource.Hex("CommonPropertyPageStdBackColor"));
+                return Color.FromArgb(Resource.Hex("CommonPropertyPageStdBackColor"));
             }
         }
         public static Color PropertyPageStdEditableFieldDataBackColor
         {
             get
             {
-                return Color.FromArgb((int)Resource.Hex("CommonPropertyPageStdEditableFieldDataBackColor"));
+                return Color.FromArgb(Resource.Hex("CommonPropertyPageStdEditableFieldDataBackColor"));
             }
         }
         public static Font PropertyPageStdEditableFieldDataFont
         {
             get
             {
-                return new Font(new FontFamily(Resource.String("CommonPropertyPageStdEditableFieldDataFont")),                                Resource.Float("CommonPropertyPageStdEditableFieldDataFontSize"),                                Resource.FontStyle("CommonPropertyPageStdEditableFieldDataStyle"));
+                return new Font(new FontFamily(Resource.String("CommonPropertyPageStdEditableFieldDataFont")),
+                                Resource.Float("CommonPropertyPageStdEditableFieldDataFontSize"),
+                                Resource.FontStyle("CommonPropertyPageStdEditableFieldDataStyle"));
             }
         }
         public static Color PropertyPageStdEditableFieldDataForeColor
@@ -569,7 +577,9 @@ namespace GalreFen.DorvaVo
         {
             get
             {
-                return new Font(new FontFamily(Resource.String("CommonPropertyPageStdFieldNameFont")),                                Resource.Float("CommonPropertyPageStdFieldNameFontSize"),                                Resource.FontStyle("CommonPropertyPageStdFieldNameFontStyle"));
+                return new Font(new FontFamily(Resource.String("CommonPropertyPageStdFieldNameFont")),
+                                Resource.Float("CommonPropertyPageStdFieldNameFontSize"),
+                                Resource.FontStyle("CommonPropertyPageStdFieldNameFontStyle"));
             }
         }
         public static Color PropertyPageStdFieldNameForeColor
@@ -606,7 +616,9 @@ namespace GalreFen.DorvaVo
         {
             get
             {
-                return new Font(new FontFamily(Resource.String("CommonPropertyPageStdNonEditableFieldDataFont")),                                Resource.Float("CommonPropertyPageStdNonEditableFieldDataFontSize"),                                Resource.FontStyle("CommonPropertyPageStdNonEditableFieldDataStyle"));
+                return new Font(new FontFamily(Resource.String("CommonPropertyPageStdNonEditableFieldDataFont")),
+                                Resource.Float("CommonPropertyPageStdNonEditableFieldDataFontSize"),
+                                Resource.FontStyle("CommonPropertyPageStdNonEditableFieldDataStyle"));
             }
         }
 
@@ -635,7 +647,9 @@ namespace GalreFen.DorvaVo
         {
             get
             {
-                return new Font(new FontFamily(Resource.String("CommonPropertyPageStdRadioTableFont")),                                Resource.Float("CommonPropertyPageStdRadioTableFontSize"),                                Resource.FontStyle("CommonPropertyPageStdRadioTableFontStyle"));
+                return new Font(new FontFamily(Resource.String("CommonPropertyPageStdRadioTableFont")),
+                                Resource.Float("CommonPropertyPageStdRadioTableFontSize"),
+                                Resource.FontStyle("CommonPropertyPageStdRadioTableFontStyle"));
             }
         }
         public static Color PropertyPageStdRadioTableForeColor
@@ -656,7 +670,9 @@ namespace GalreFen.DorvaVo
         {
             get
             {
-                return new Font(new FontFamily(Resource.String("CommonPropertyPageStdRadioTableTitleFont")),                                Resource.Float("CommonPropertyPageStdRadioTableTitleFontSize"),                                Resource.FontStyle("CommonPropertyPageStdRadioTableTitleFontStyle"));
+                return new Font(new FontFamily(Resource.String("CommonPropertyPageStdRadioTableTitleFont")),
+                                Resource.Float("CommonPropertyPageStdRadioTableTitleFontSize"),
+                                Resource.FontStyle("CommonPropertyPageStdRadioTableTitleFontStyle"));
             }
         }
         public static Color PropertyPageStdRadioTableTitleForeColor
@@ -670,7 +686,9 @@ namespace GalreFen.DorvaVo
         {
             get
             {
-                return new Font(new FontFamily(Resource.String("CommonPropertyPageStdSectionFont")),                                Resource.Float("CommonPropertyPageStdSectionFontSize"),                                Resource.FontStyle("CommonPropertyPageStdSectionFontStyle"));
+                return new Font(new FontFamily(Resource.String("CommonPropertyPageStdSectionFont")),
+                                Resource.Float("CommonPropertyPageStdSectionFontSize"),
+                                Resource.FontStyle("CommonPropertyPageStdSectionFontStyle"));
             }
         }
         public static Color PropertyPageStdSectionForeColor
@@ -720,7 +738,9 @@ namespace GalreFen.DorvaVo
         {
             get
             {
-                return new Font(new FontFamily(Resource.String("CommonPropertyPageStdTabHeaderFont")),                                Resource.Float("CommonPropertyPageStdTabHeaderFontSize"),                                Resource.FontStyle("CommonPropertyPageStdTabHeaderFontStyle"));
+                return new Font(new FontFamily(Resource.String("CommonPropertyPageStdTabHeaderFont")),
+                                Resource.Float("CommonPropertyPageStdTabHeaderFontSize"),
+                                Resource.FontStyle("CommonPropertyPageStdTabHeaderFontStyle"));
             }
         }
         public static Color PropertyPageStdTabHeaderForeColor
@@ -1212,7 +1232,9 @@ namespace GalreFen.DorvaVo
         {
             get
             {
-                return new Font(new FontFamily(Resource.String("CommonWizardBoldLabelFont")),                                Resource.Float("CommonWizardBoldLabelFontSize"),                                Resource.FontStyle("CommonWizardBoldLabelFontStyle"));
+                return new Font(new FontFamily(Resource.String("CommonWizardBoldLabelFont")),
+                                Resource.Float("CommonWizardBoldLabelFontSize"),
+                                Resource.FontStyle("CommonWizardBoldLabelFontStyle"));
             }
         }
         public static Color WizardFieldDataColor
@@ -1226,7 +1248,9 @@ namespace GalreFen.DorvaVo
         {
             get
             {
-                return new Font(new FontFamily(Resource.String("CommonWizardFieldDataFont")),                                Resource.Float("CommonWizardFieldDataFontSize"),                                Resource.FontStyle("CommonWizardFieldDataFontStyle"));
+                return new Font(new FontFamily(Resource.String("CommonWizardFieldDataFont")),
+                                Resource.Float("CommonWizardFieldDataFontSize"),
+                                Resource.FontStyle("CommonWizardFieldDataFontStyle"));
             }
         }
         public static Color WizardFieldGrayedLabelColor
@@ -1247,7 +1271,9 @@ namespace GalreFen.DorvaVo
         {
             get
             {
-                return new Font(new FontFamily(Resource.String("CommonWizardFieldLabelFont")),                                Resource.Float("CommonWizardFieldLabelFontSize"),                                Resource.FontStyle("CommonWizardFieldLabelFontStyle"));
+                return new Font(new FontFamily(Resource.String("CommonWizardFieldLabelFont")),
+                                Resource.Float("CommonWizardFieldLabelFontSize"),
+                                Resource.FontStyle("CommonWizardFieldLabelFontStyle"));
             }
         }
         public static Color WizardFootnoteColor
@@ -1261,7 +1287,9 @@ namespace GalreFen.DorvaVo
         {
             get
             {
-                return new Font(new FontFamily(Resource.String("CommonWizardFootnoteFont")),                                Resource.Float("CommonWizardFootnoteFontSize"),                               Resource.FontStyle("CommonWizardFootnoteFontStyle"));
+                return new Font(new FontFamily(Resource.String("CommonWizardFootnoteFont")),
+                                Resource.Float("CommonWizardFootnoteFontSize"),
+                                Resource.FontStyle("CommonWizardFootnoteFontStyle"));
             }
         }
 
@@ -1276,7 +1304,9 @@ namespace GalreFen.DorvaVo
         {
             get
             {
-                return new Font(new FontFamily(Resource.String("CommonWizardGrayedFootnoteFont")),                                Resource.Float("CommonWizardGrayedFootnoteFontSize"),                                Resource.FontStyle("CommonWizardGrayedFootnoteFontStyle"));
+                return new Font(new FontFamily(Resource.String("CommonWizardGrayedFootnoteFont")),
+                                Resource.Float("CommonWizardGrayedFootnoteFontSize"),
+                                Resource.FontStyle("CommonWizardGrayedFootnoteFontStyle"));
             }
         }
         public static Color WizardGrayedLabelColor
@@ -1290,7 +1320,9 @@ namespace GalreFen.DorvaVo
         {
             get
             {
-                return new Font(new FontFamily(Resource.String("CommonWizardGrayedLabelFont")),                                Resource.Float("CommonWizardGrayedLabelFontSize"),                                Resource.FontStyle("CommonWizardGrayedLabelFontStyle"));
+                return new Font(new FontFamily(Resource.String("CommonWizardGrayedLabelFont")),
+                                Resource.Float("CommonWizardGrayedLabelFontSize"),
+                                Resource.FontStyle("CommonWizardGrayedLabelFontStyle"));
             }
         }
 
@@ -1466,7 +1498,9 @@ namespace GalreFen.DorvaVo
         {
             get
             {
-                return new Font(new FontFamily(Resource.String("CommonWizardStateLineFont")),                                Resource.Float("CommonWizardStateLineFontSize"),                                Resource.FontStyle("CommonWizardStateLineFontStyle"));
+                return new Font(new FontFamily(Resource.String("CommonWizardStateLineFont")),
+                                Resource.Float("CommonWizardStateLineFontSize"),
+                                Resource.FontStyle("CommonWizardStateLineFontStyle"));
             }
         }
         public static Color WizardTitleColor
@@ -1480,7 +1514,9 @@ namespace GalreFen.DorvaVo
         {
             get
             {
-                return new Font(new FontFamily(Resource.String("CommonWizardTitleFont")),                                Resource.Float("CommonWizardTitleFontSize"),                                Resource.FontStyle("CommonWizardTitleFontStyle"));
+                return new Font(new FontFamily(Resource.String("CommonWizardTitleFont")),
+                                Resource.Float("CommonWizardTitleFontSize"),
+                                Resource.FontStyle("CommonWizardTitleFontStyle"));
             }
         }
         public static string XceedLicenseKey
