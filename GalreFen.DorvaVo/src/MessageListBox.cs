@@ -40,7 +40,7 @@ namespace GalreFen.DorvaVo
         /// <summary>
         /// Y position of where the next item is placed
         /// </summary>
-        private int yPos = 2;
+        private int yPos = OUTER_MARGIN;
 
         /// <summary>
         /// No Layout
@@ -59,7 +59,7 @@ namespace GalreFen.DorvaVo
             BorderStyle = BorderStyle.FixedSingle;
 
             this.AutoScroll = true;
-            SetScrollState(0x10, true);
+            SetScrollState(ScrollStateFullDrag, true);
 
             // Used to track whether width of ListBox changed.
             currentWidth = ClientRectangle.Width;

@@ -291,7 +291,7 @@ namespace GalreFen.DorvaVo {
 		private void UpdateItemHeight(){
 
 			int actionHeight = 0;
-			int checkBoxHeigt = 0;
+			int checkBoxHeight = 0;
 
 			if(actionBtn.Visible){
 				actionHeight = actionBtn.Height;
@@ -301,15 +301,15 @@ namespace GalreFen.DorvaVo {
 				// A visible checkbox adds its height plus 2. Otherwise a 5-pixel bottom margin is
 				// kept. For example, a 20-pixel title and 30-pixel description with neither
 				// control give 10 + 20 + 30 + 0 + 5 = 65.
-				checkBoxHeigt = checkBox.Height + 2;
+				checkBoxHeight = checkBox.Height + 2;
 			} else {
-				checkBoxHeigt = SMALL_MARGIN;
+				checkBoxHeight = SMALL_MARGIN;
 			}
 
 			// Height is assigned and repainted only when it differs, so repeated resize events do
 			// not repaint repeatedly.
-			if(this.Height != MARGIN + titleLbl.Height + descLbl.Height + actionHeight + checkBoxHeigt){
-				this.Height = MARGIN + titleLbl.Height + descLbl.Height + actionHeight + checkBoxHeigt; 
+			if(this.Height != MARGIN + titleLbl.Height + descLbl.Height + actionHeight + checkBoxHeight){
+				this.Height = MARGIN + titleLbl.Height + descLbl.Height + actionHeight + checkBoxHeight; 
 				this.Refresh();
 			}
 		}
