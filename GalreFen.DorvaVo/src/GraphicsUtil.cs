@@ -78,9 +78,9 @@ namespace GalreFen.DorvaVo
             int pct = (fillPercentage > 100 ? 100 : fillPercentage);
             int fillWidthInPixels = r.Width * pct / 100;
 
-            Pen borderColor1 = new Pen(borderColor);
-            g.DrawRectangle(borderColor1, r);
-            borderColor1.Dispose();
+            Pen borderPen = new Pen(borderColor);
+            g.DrawRectangle(borderPen, r);
+            borderPen.Dispose();
 
             Rectangle fillRect = new Rectangle(r.X + 2, r.Y + 2, fillWidthInPixels - 3, r.Height - 3);
             if (fillRect.Width <= 0 || fillRect.Height <= 0)
