@@ -35,8 +35,7 @@ namespace GalreFen.DorvaVo
         /// <returns></returns>
         public static double DoubleResource(string key, Assembly callerAssembly) 
         {
-            double result = double.Parse(StringResource(key, callerAssembly), CultureInfo.InvariantCulture);
-            return result;
+            return double.Parse(StringResource(key, callerAssembly), CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -48,8 +47,7 @@ namespace GalreFen.DorvaVo
         /// <returns></returns>
         public static float FloatResource(string key, Assembly callerAssembly) 
         {
-            float result = float.Parse(StringResource(key, callerAssembly), CultureInfo.InvariantCulture);
-            return result;
+            return float.Parse(StringResource(key, callerAssembly), CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -60,8 +58,7 @@ namespace GalreFen.DorvaVo
         /// <returns></returns>
         public static int HexResource(string key, Assembly callerAssembly) 
         {
-            int result = Int32.Parse(StringResource(key, callerAssembly), NumberStyles.HexNumber, CultureInfo.InvariantCulture);
-            return result;
+            return Int32.Parse(StringResource(key, callerAssembly), NumberStyles.HexNumber, CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -72,8 +69,7 @@ namespace GalreFen.DorvaVo
         /// <returns></returns>
         public static int IntResource(string key, Assembly callerAssembly) 
         {
-            int retVal = Int32.Parse(StringResource(key, callerAssembly), CultureInfo.InvariantCulture);
-            return retVal;
+            return Int32.Parse(StringResource(key, callerAssembly), CultureInfo.InvariantCulture);
         }
 
         private void Populate(string key, Assembly callerAssembly)
@@ -86,8 +82,8 @@ namespace GalreFen.DorvaVo
               {   
                 if (!Dictionary.Contains(newKey))
                 {
-                    string fakeName = "GalreFen.Properties.Resources";
-                    ResourceManager resourceManager = new ResourceManager(fakeName, callerAssembly);
+                    string baseName = "GalreFen.Properties.Resources";
+                    ResourceManager resourceManager = new ResourceManager(baseName, callerAssembly);
                     resourceManager.GetResourceSet(resourceCulture, true, true);
                     Dictionary.Add(newKey, resourceManager.GetString(key, resourceCulture));
                 }
