@@ -94,13 +94,13 @@ internal static partial class RuntimeGuard
 		public short ReadInt16()
 		{
 			this.FillBuffer(2);
-			return (short)((int)this.buffer[0] | ((int)this.buffer[1] << 8));
+			return (short)(this.buffer[0] | (this.buffer[1] << 8));
 		}
 
 		public int ReadInt32()
 		{
 			this.FillBuffer(4);
-			return (int)this.buffer[0] | ((int)this.buffer[1] << 8) | ((int)this.buffer[2] << 16) | ((int)this.buffer[3] << 24);
+			return this.buffer[0] | (this.buffer[1] << 8) | (this.buffer[2] << 16) | (this.buffer[3] << 24);
 		}
 
 		private void ThrowEndOfStream()
